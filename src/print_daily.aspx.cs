@@ -1,0 +1,15 @@
+using System;
+using System.Web;
+using System.Web.UI;
+public partial class pages_print_daily : PageBase
+{
+    protected void Page_Load(object sender, EventArgs e)
+    {
+        if (!IsPostBack)
+        {
+            VerifyPermission((int)enums.Permissions.daily_list);
+            if (!pageView) Response.Redirect("../Account/Login.aspx?url=" + Server.UrlEncode(Request.Url.AbsoluteUri));
+
+        }
+    }
+}

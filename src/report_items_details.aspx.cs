@@ -1,0 +1,25 @@
+using System;
+using System.Web.UI; 
+
+public partial class pages_report_items_details : PageBase
+{
+    protected void Page_Load(object sender, EventArgs e)
+    {
+        
+        if (!IsPostBack)
+        {
+            VerifyPermission((int)enums.Permissions.item_balance_details_list);
+            if (!pageView) Response.Redirect("../Account/Login.aspx?url=" + Server.UrlEncode(Request.Url.AbsoluteUri));
+
+        }
+    }
+    protected void Page_PreInit(object sender, EventArgs e)
+    {
+        Session["mobile"] = null;
+        if (Request.Browser.IsMobileDevice)
+        {
+            this.MasterPageFile = "~/Main2.Master";
+            Session["mobile"] = "1";
+        }
+    }
+}
