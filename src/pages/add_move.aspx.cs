@@ -6,23 +6,15 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Data;
 
-public partial class pages_add_bill : PageBase
+public partial class pages_add_move : PageBase
 {
     protected void Page_Load(object sender, EventArgs e)
     {
-        
-        if (!IsPostBack && !IsCallback)
+        if (!IsPostBack)
         {
-            if (Request.QueryString["t"] != null)
-            {
-                if (Request.QueryString["t"].ToString() == "1")
-                    VerifyPermission((int)enums.Permissions.add_note);
-                else
-                    VerifyPermission((int)enums.Permissions.add_bill);
-            }
-            else
-                VerifyPermission((int)enums.Permissions.add_note);
+            VerifyPermission((int)enums.Permissions.move_add);
             if (!pageView) Response.Redirect("../Account/Login.aspx?url=" + Server.UrlEncode(Request.Url.AbsoluteUri));
+            Session["item_balance"] = control.define_db2().get_item_balance();
         }
     }
     protected void Page_PreInit(object sender, EventArgs e)
@@ -36,14 +28,11 @@ public partial class pages_add_bill : PageBase
     }
     [System.Web.Services.WebMethod]
     public static string[] ProcessRequest_qty(string item_id_,
-        string unit_name_, string curr_name_,
-        string tr_type_, bool is_back_, string branch_id_,
-        string b_tr_id)
+      string unit_name_, string curr_name_,
+      string tr_type_, bool is_back_, string branch_id_)
     {
         DB.fun db = control.define_db2();
-        double item_price_ = db.get_item_price(
-            item_id_, curr_name_,
-            int.Parse(tr_type_), is_back_, is_back_ ? b_tr_id : "0", int.Parse(tr_type_), unit_name_);
+        double item_price_ = 0;
         double qty_ = 0;
         long item_id_num_;
         long.TryParse(item_id_, out item_id_num_);
@@ -56,11 +45,7 @@ public partial class pages_add_bill : PageBase
             if (dr1.Length > 0)
                 qty_ = double.Parse(dr1[0]["item_qty"].ToString()) / u_val_;
         }
-        double last_item_price = 0;
-        last_item_price = db.get_item_price(
-           item_id_, curr_name_,
-           int.Parse("2"), is_back_, is_back_ ? b_tr_id : "0", int.Parse("2"), unit_name_);
-        return new string[] { item_price_.ToString(), qty_.ToString(), last_item_price.ToString() };
+        return new string[] { item_price_.ToString(), qty_.ToString() };
     }
     [System.Web.Services.WebMethod]
     public static string[] ProcessRequest_item_id(string item_name_)

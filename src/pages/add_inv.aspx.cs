@@ -3,17 +3,17 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Web;
 using System.Web.UI;
-using System.Web.UI.WebControls;
 using System.Data;
-
-public partial class pages_add_move : PageBase
+public partial class pages_add_inv : PageBase
 {
     protected void Page_Load(object sender, EventArgs e)
     {
+        
         if (!IsPostBack)
         {
-            VerifyPermission((int)enums.Permissions.move_add);
+            VerifyPermission((int)enums.Permissions.inv_add);
             if (!pageView) Response.Redirect("../Account/Login.aspx?url=" + Server.UrlEncode(Request.Url.AbsoluteUri));
+            Session["item_balance"] = control.define_db2().get_item_balance();
         }
     }
     protected void Page_PreInit(object sender, EventArgs e)
@@ -27,8 +27,8 @@ public partial class pages_add_move : PageBase
     }
     [System.Web.Services.WebMethod]
     public static string[] ProcessRequest_qty(string item_id_,
-      string unit_name_, string curr_name_,
-      string tr_type_, bool is_back_, string branch_id_)
+        string unit_name_, string curr_name_,
+        string tr_type_, bool is_back_, string branch_id_)
     {
         DB.fun db = control.define_db2();
         double item_price_ = 0;
@@ -62,4 +62,5 @@ public partial class pages_add_move : PageBase
     {
         return DataProvider.GetCities(item_id_);
     }
+
 }

@@ -3,17 +3,27 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Web;
 using System.Web.UI;
+using System.Web.UI.WebControls;
 using System.Data;
 
-public partial class pages_add_adj : PageBase
+public partial class pages_add_bill : PageBase
 {
     protected void Page_Load(object sender, EventArgs e)
     {
-
-        if (!IsPostBack)
+        
+        if (!IsPostBack && !IsCallback)
         {
-            VerifyPermission((int)enums.Permissions.adj_add);
+            if (Request.QueryString["t"] != null)
+            {
+                if (Request.QueryString["t"].ToString() == "1")
+                    VerifyPermission((int)enums.Permissions.add_note);
+                else
+                    VerifyPermission((int)enums.Permissions.add_bill);
+            }
+            else
+                VerifyPermission((int)enums.Permissions.add_note);
             if (!pageView) Response.Redirect("../Account/Login.aspx?url=" + Server.UrlEncode(Request.Url.AbsoluteUri));
+            Session["item_balance"] = control.define_db2().get_item_balance();
         }
     }
     protected void Page_PreInit(object sender, EventArgs e)
@@ -28,10 +38,13 @@ public partial class pages_add_adj : PageBase
     [System.Web.Services.WebMethod]
     public static string[] ProcessRequest_qty(string item_id_,
         string unit_name_, string curr_name_,
-        string tr_type_, bool is_back_, string branch_id_)
+        string tr_type_, bool is_back_, string branch_id_,
+        string b_tr_id)
     {
         DB.fun db = control.define_db2();
-        double item_price_ = db.get_item_cost(item_id_);
+        double item_price_ = db.get_item_price(
+            item_id_, curr_name_,
+            int.Parse(tr_type_), is_back_, is_back_ ? b_tr_id : "0", int.Parse(tr_type_), unit_name_);
         double qty_ = 0;
         long item_id_num_;
         long.TryParse(item_id_, out item_id_num_);
@@ -44,7 +57,11 @@ public partial class pages_add_adj : PageBase
             if (dr1.Length > 0)
                 qty_ = double.Parse(dr1[0]["item_qty"].ToString()) / u_val_;
         }
-        return new string[] { item_price_.ToString(), qty_.ToString() };
+        double last_item_price = 0;
+        last_item_price = db.get_item_price(
+           item_id_, curr_name_,
+           int.Parse("2"), is_back_, is_back_ ? b_tr_id : "0", int.Parse("2"), unit_name_);
+        return new string[] { item_price_.ToString(), qty_.ToString(), last_item_price.ToString() };
     }
     [System.Web.Services.WebMethod]
     public static string[] ProcessRequest_item_id(string item_name_)
@@ -62,5 +79,4 @@ public partial class pages_add_adj : PageBase
     {
         return DataProvider.GetCities(item_id_);
     }
-
 }

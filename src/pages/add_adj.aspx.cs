@@ -4,15 +4,17 @@ using System.Linq;
 using System.Web;
 using System.Web.UI;
 using System.Data;
-public partial class pages_add_inv : PageBase
+
+public partial class pages_add_adj : PageBase
 {
     protected void Page_Load(object sender, EventArgs e)
     {
-        
+
         if (!IsPostBack)
         {
-            VerifyPermission((int)enums.Permissions.inv_add);
+            VerifyPermission((int)enums.Permissions.adj_add);
             if (!pageView) Response.Redirect("../Account/Login.aspx?url=" + Server.UrlEncode(Request.Url.AbsoluteUri));
+            Session["item_balance"] = control.define_db2().get_item_balance();
         }
     }
     protected void Page_PreInit(object sender, EventArgs e)
@@ -30,7 +32,7 @@ public partial class pages_add_inv : PageBase
         string tr_type_, bool is_back_, string branch_id_)
     {
         DB.fun db = control.define_db2();
-        double item_price_ = 0;
+        double item_price_ = db.get_item_cost(item_id_);
         double qty_ = 0;
         long item_id_num_;
         long.TryParse(item_id_, out item_id_num_);
