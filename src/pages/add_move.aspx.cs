@@ -36,12 +36,14 @@ public partial class pages_add_move : PageBase
         double qty_ = 0;
         long item_id_num_;
         long.TryParse(item_id_, out item_id_num_);
+        long br_id_num_;
+        long.TryParse(branch_id_, out br_id_num_);
         double u_val_ = double.Parse(db.excute_query("select a.u_val from unit_item a,units b where a.unit_id=b.id "
             + " and a.item_id=" + item_id_num_ + " and b.name='" + (unit_name_ ?? "").Replace("'", "''") + "' "));
         DataTable dt1 = HttpContext.Current.Session["item_balance"] as DataTable;
         if (dt1 != null)
         {
-            DataRow[] dr1 = dt1.Select(string.Format("item_name={0} and br_id={1}", item_id_, branch_id_));
+            DataRow[] dr1 = dt1.Select(string.Format("item_name={0} and br_id={1}", item_id_num_, br_id_num_));
             if (dr1.Length > 0)
                 qty_ = double.Parse(dr1[0]["item_qty"].ToString()) / u_val_;
         }
