@@ -4,7 +4,7 @@ using System.Data;
 public static class DataProvider
 {
     // the item's units, each with its id and name
-    public static System.Collections.IEnumerable GetCities(int item_id)
+    public static System.Collections.IEnumerable GetUnits(int item_id)
     {
         List<object> units = new List<object>();
         foreach (DataRow r in control.define_db2().get_data(

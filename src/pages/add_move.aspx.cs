@@ -63,6 +63,6 @@ public partial class pages_add_move : PageBase
     [System.Web.Services.WebMethod]
     public static System.Collections.IEnumerable ProcessRequest_units(int item_id_)
     {
-        return DataProvider.GetCities(item_id_);
+        return DataProvider.GetUnits(item_id_);
     }
 }
