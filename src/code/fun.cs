@@ -60,10 +60,10 @@ namespace DB
             return dt.Rows.Count == 0 ? 0 : Convert.ToDouble(dt.Rows[0][0]);
         }
 
-        // the item balances: item_name holds the item's id, item_qty the quantity in its base unit
+        // the item balances: item_qty is the quantity in the item's base unit
         public DataTable get_item_balance()
         {
-            return get_data("select item_id as item_name, br_id, item_qty from item_balance");
+            return get_data("select item_id, br_id, item_qty from item_balance");
         }
     }
 }

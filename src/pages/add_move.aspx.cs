@@ -43,7 +43,7 @@ public partial class pages_add_move : PageBase
         DataTable dt1 = HttpContext.Current.Session["item_balance"] as DataTable;
         if (dt1 != null)
         {
-            DataRow[] dr1 = dt1.Select(string.Format("item_name={0} and br_id={1}", item_id_num_, br_id_num_));
+            DataRow[] dr1 = dt1.Select(string.Format("item_id={0} and br_id={1}", item_id_num_, br_id_num_));
             if (dr1.Length > 0)
                 qty_ = double.Parse(dr1[0]["item_qty"].ToString()) / u_val_;
         }
