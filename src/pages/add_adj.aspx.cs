@@ -53,12 +53,8 @@ public partial class pages_add_adj : PageBase
     public static string[] ProcessRequest_item_id(string item_name_)
     {
         if (item_name_ == null || item_name_.Length == 0) return null;
-        DB.fun db1 = control.define_db2();
-        string[] id_ = db1.get_item_id(item_name_,
+        return control.define_db2().get_item_id(item_name_,
             System.Web.HttpContext.Current.Session["comp_id"].ToString());
-        if (id_ == null) return null;
-        return id_;
-
     }
     [System.Web.Services.WebMethod]
     public static System.Collections.IEnumerable ProcessRequest_units(int item_id_)

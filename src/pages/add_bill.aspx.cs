@@ -15,7 +15,7 @@ public partial class pages_add_bill : PageBase
         {
             if (Request.QueryString["t"] != null)
             {
-                if (Request.QueryString["t"].ToString() == "1")
+                if (Request.QueryString["t"] == "1")
                     VerifyPermission((int)enums.Permissions.add_note);
                 else
                     VerifyPermission((int)enums.Permissions.add_bill);
@@ -59,22 +59,17 @@ public partial class pages_add_bill : PageBase
             if (dr1.Length > 0)
                 qty_ = double.Parse(dr1[0]["item_qty"].ToString()) / u_val_;
         }
-        double last_item_price = 0;
-        last_item_price = db.get_item_price(
+        double last_item_price = db.get_item_price(
            item_id_, curr_name_,
-           int.Parse("2"), is_back_, is_back_ ? b_tr_id : "0", int.Parse("2"), unit_name_);
+           2, is_back_, is_back_ ? b_tr_id : "0", 2, unit_name_);
         return new string[] { item_price_.ToString(), qty_.ToString(), last_item_price.ToString() };
     }
     [System.Web.Services.WebMethod]
     public static string[] ProcessRequest_item_id(string item_name_)
     {
         if (item_name_ == null || item_name_.Length == 0) return null;
-        DB.fun db1 = control.define_db2();
-        string[] id_ = db1.get_item_id(item_name_,
+        return control.define_db2().get_item_id(item_name_,
             System.Web.HttpContext.Current.Session["comp_id"].ToString());
-        if (id_ == null) return null;
-        return id_;
-
     }
     [System.Web.Services.WebMethod]
     public static System.Collections.IEnumerable ProcessRequest_units(int item_id_)
